@@ -21,7 +21,7 @@ public class DressListner : MonoBehaviour {
 
 	public void IndexRecievedSuccess(int index)
 	{
-		
+		newImageScratch.selectedtatoo = index;
 	}
 	
 	public void IndexRecieved(int index)

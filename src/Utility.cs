@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class Utility : MonoBehaviour {
+	public static bool isClicked_2D(Collider2D collider)
+	{
+		return Input.GetMouseButtonDown(0) && collider.OverlapPoint(Camera.main.ScreenToWorldPoint(Input.mousePosition));
+	}
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class newImageScratch : MonoBehaviour {
+	public static int selectedtatoo;
+}
