@@ -1,6 +1,6 @@
 using UnityEngine;
 
 public class AppController : MonoBehaviour {
-	public static int _buySweet;
+	public static int _selectedLevel;
 	public static bool isTaskOpen;
 }

@@ -12,7 +12,7 @@ public class loadNext : MonoBehaviour {
 	{
 		if(Utility.isClicked_2D(gameObject.GetComponent<Collider2D>()))
 		{
-			next = AppController._buySweet;
+			next = AppController._selectedLevel;
 			Debug.Log(next);
 			Application.LoadLevel((next));
 		}

@@ -17,7 +17,7 @@ public class selectionScene : MonoBehaviour {
 		{
 			next.SetActive(true);
             soundObj1.GetComponent<AudioSource>().Play();
-			AppController._buySweet = _num;
+			AppController._selectedLevel = _num;
 		}
 	}
 }
