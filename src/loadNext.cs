@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public class loadNext : MonoBehaviour {
-    private int next;
     void Start () 
 	{
 	
@@ -12,9 +11,8 @@ public class loadNext : MonoBehaviour {
 	{
 		if(Utility.isClicked_2D(gameObject.GetComponent<Collider2D>()))
 		{
-			next = AppController._selectedLevel;
-			Debug.Log(next);
-			Application.LoadLevel((next));
+			Debug.Log(AppController._selectedLevel);
+			Application.LoadLevel(AppController._selectedLevel);
 		}
 	}
 }
